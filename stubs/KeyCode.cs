@@ -1,0 +1,5 @@
+// Stand-in for UnityEngine.KeyCode: the keys the game reads.
+namespace UnityEngine
+{
+	public enum KeyCode { A, D }
+}
