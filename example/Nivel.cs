@@ -197,6 +197,7 @@ public class Nivel
 		Input.toques.Add(new Touch { fingerId = 1, position = new Vector2(p.x + haciaLaDerecha, p.y), phase = TouchPhase.Began });
 		Escena.Avanzar(FRAME);
 		Input.toques[0] = new Touch { fingerId = 1, position = new Vector2(p.x + haciaLaDerecha, p.y), phase = TouchPhase.Stationary };
+		Escena.Avanzar(FRAME);
 	}
 
 	public void SoltarPalanca()
