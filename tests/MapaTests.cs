@@ -181,4 +181,105 @@ public class MapaTests : Prueba
 		Nivel.Correr(Nivel.FRAME);
 		Assert.Equal(new HashSet<string> { "ACHIEVEMENT_ID_1", "ACHIEVEMENT_ID_6" }, PlayGameServices.logros);
 	}
+
+	ComandosMenu Mapa()
+	{
+		new GameObject("ManagerDeVentas").AddComponent<ManagerDeVentas>();
+		GameObject camara = Nivel.Objeto("Main Camera", 0, new Vector3(0, 0, -10));
+		camara.tag = "MainCamera";
+		camara.AddComponent<Camera>();
+		CamaraManager c = camara.AddComponent<CamaraManager>();
+		c.Zona2Final = Nivel.Objeto("Zona2", 0, new Vector3(50, 0, -10)).transform;
+		ComandosMenu m = camara.AddComponent<ComandosMenu>();
+		m.MenuComprarMonedas = Nivel.Objeto("MenuMonedas", 0, Vector3.zero);
+		m.MenuComprarMonedas.active = false;
+		m.registro = Nivel.Texto("Registro");
+		m.monedasGui = Nivel.Texto("Monedas");
+		GameObject sonido = Nivel.Objeto("Sonido", 0, Vector3.zero);
+		sonido.AddComponent<AudioSource>();
+		m.sonido = sonido.AddComponent<Sonido>();
+		m.sonido.sonidos = new[] { new AudioClip(), new AudioClip(), new AudioClip(), new AudioClip { name = "compra" } };
+		m.habilidades = Nivel.Objeto("Panel", 0, Vector3.zero).AddComponent<BajarSubirHabilidades>();
+		m.habilidades.enabled = false;
+		string[] etiquetas = { "menuMonedas", "pack2", "pack4", "flechaBajar", "flechaSubir", "zona2" };
+		for (int i = 0; i < etiquetas.Length; i++)
+			Nivel.Boton(etiquetas[i], 14, new Vector3(4 * i, 10, 0));
+		BajarSubirHabilidades b = m.habilidades;
+		b.timeLimite = 1;
+		b.posInicial = Nivel.Objeto("Inicial", 0, Vector3.zero).transform;
+		b.posFinal = Nivel.Objeto("Final", 0, new Vector3(0, -10, 0)).transform;
+		b.flechaBajar = GameObject.Find("flechaBajar");
+		b.flechaBajar2 = Nivel.Objeto("FlechaBajar2", 0, Vector3.zero);
+		b.flechaSubir = GameObject.Find("flechaSubir");
+		b.flechaSubir.active = false;
+		SistemaAP ap = Nivel.Boton("Publicidad", 0, new Vector3(0, 20, 0)).AddComponent<SistemaAP>();
+		ap.publicidadEnPantalla = ap.gameObject;
+		ap.publicidades = new Material[] { new Material(), new Material(), new Material(), new Material() };
+		return m;
+	}
+
+	[Fact]
+	public void TiendaDelMapaCompraConMonedasSuficientes()
+	{
+		StaticClass.monedas = 120;
+		ComandosMenu m = Mapa();
+		ComprarHabilidad resurreccion = Habilidad(1);
+		resurreccion.precio = 100;
+		ComprarHabilidad dobleSalto = Habilidad(2);
+		dobleSalto.transform.position = new Vector3(-4, 0, 0);
+		Nivel.Tocar(resurreccion.gameObject);
+		Assert.Equal(20, StaticClass.monedas);
+		Assert.Equal(1, StaticClass.ActualizacionResurreccion);
+		Assert.Equal("20", m.monedasGui.text);
+		Assert.True(Anotado("PlayOneShot compra"));
+		Nivel.Tocar(resurreccion.gameObject);
+		Assert.Equal("not enough coins", m.registro.text);
+		Assert.Equal(1, StaticClass.ActualizacionResurreccion);
+		Nivel.Tocar(dobleSalto.gameObject);
+		Nivel.Tocar(dobleSalto.gameObject);
+		Assert.Equal(1, StaticClass.ActualizacionDobleSalto);
+	}
+
+	[Fact]
+	public void PaquetesDeMonedas()
+	{
+		ComandosMenu m = Mapa();
+		Nivel.Correr(Nivel.FRAME);
+		Nivel.Tocar(GameObject.Find("menuMonedas"));
+		Assert.True(m.MenuComprarMonedas.active);
+		Nivel.Tocar(GameObject.Find("pack2"));
+		Assert.Equal(2, m.currentPack);
+		Assert.True(Anotado("purchaseProduct pack2monedas"));
+		Assert.Equal("purchase not paid: pack2monedas", m.registro.text);
+		Assert.Equal(0, StaticClass.monedas);
+		GoogleIABManager.CompraPagada("pack2monedas");
+		Assert.Equal(14000, StaticClass.monedas);
+		Assert.Equal("14000", m.monedasGui.text);
+		Assert.False(m.MenuComprarMonedas.active);
+		Assert.Equal("thanks for buying", m.registro.text);
+		Nivel.Tocar(GameObject.Find("pack4"));
+		GoogleIABManager.CompraPagada("pack4monedas");
+		Assert.Equal(16000, StaticClass.monedas);
+		Assert.Equal(13, StaticClass.resureccion);
+		Assert.True(StaticClass.empezarConLaEspecial);
+	}
+
+	[Fact]
+	public void FlechasZonasYPublicidadDelMapa()
+	{
+		ComandosMenu m = Mapa();
+		Nivel.Correr(Nivel.FRAME);
+		Nivel.Tocar(GameObject.Find("flechaBajar"));
+		Assert.False(GameObject.Find("flechaBajar"));
+		Assert.True(m.habilidades.bajar && m.habilidades.enabled);
+		Nivel.Correr(1.1f);
+		Nivel.Tocar(GameObject.Find("flechaSubir"));
+		Assert.True(m.habilidades.subir && !m.habilidades.bajar && m.habilidades.enabled);
+		Nivel.Tocar(GameObject.Find("zona2"));
+		Assert.Equal(2, StaticClass.ZonaAIniciar);
+		Nivel.Correr(1.1f);
+		Assert.Equal(50, m.transform.position.x);
+		Nivel.Tocar(GameObject.Find("Publicidad"));
+		Assert.Contains(Escena.registro, l => l.StartsWith("OpenURL market://details?id=com.VelleRex."));
+	}
 }
