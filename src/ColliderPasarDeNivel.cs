@@ -60,13 +60,51 @@ public class ColliderPasarDeNivel : MonoBehaviour
 			}
 			StaticClass.monedas=actor.monedas;
 			StaticClass.checkpoint =false;
-			
+			GuardarCambios();
 			
 		}
 	}
 	void GuardarCambios()
 	{
-		
+		PlayerPrefs.SetInt("bonusDiario",StaticClass.bonusDiario);
+		PlayerPrefs.SetInt("dia",StaticClass.dia);
+		PlayerPrefs.SetInt("monedas",StaticClass.monedas);
+		PlayerPrefs.SetInt("resureccion",StaticClass.resureccion);
+		PlayerPrefs.SetInt("rango",StaticClass.rango);
+		PlayerPrefs.SetInt("rangoEstrella",StaticClass.rangoEstrella);
+		PlayerPrefs.SetInt("estrellitas",StaticClass.estrellitas);
+		PlayerPrefs.SetInt("vida",StaticClass.vida);
+		PlayerPrefs.SetInt("extraTime",StaticClass.extraTime);
+		PlayerPrefs.SetInt("golpe",StaticClass.golpe);
+		PlayerPrefs.SetInt("estrellaPerforante",StaticClass.estrellaPerforante);
+		PlayerPrefs.SetInt("EspecialCargarRapido",StaticClass.EspecialCargarRapido);
+		PlayerPrefs.SetInt("dobleSalto",StaticClass.dobleSalto?1:0);
+		PlayerPrefs.SetInt("destroyEnemyShot",StaticClass.destroyEnemyShot?1:0);
+		PlayerPrefs.SetInt("endurance",StaticClass.endurance?1:0);
+		PlayerPrefs.SetInt("empezarConLaEspecial",StaticClass.empezarConLaEspecial?1:0);
+		PlayerPrefs.SetInt("ActualizacionResurreccion",StaticClass.ActualizacionResurreccion);
+		PlayerPrefs.SetInt("ActualizacionDobleSalto",StaticClass.ActualizacionDobleSalto);
+		PlayerPrefs.SetInt("ActualizacionEstrellitas",StaticClass.ActualizacionEstrellitas);
+		PlayerPrefs.SetInt("ActualizacionRangoEspada",StaticClass.ActualizacionRangoEspada);
+		PlayerPrefs.SetInt("ActualizacionVida",StaticClass.ActualizacionVida);
+		PlayerPrefs.SetInt("ActualizacionExtraTime",StaticClass.ActualizacionExtraTime);
+		PlayerPrefs.SetInt("ActualizacionGolpe",StaticClass.ActualizacionGolpe);
+		PlayerPrefs.SetInt("ActualizacionRangoEstrella",StaticClass.ActualizacionRangoEstrella);
+		PlayerPrefs.SetInt("ActualizacionDestroyEnemyShot",StaticClass.ActualizacionDestroyEnemyShot);
+		PlayerPrefs.SetInt("ActualizacionEndurance",StaticClass.ActualizacionEndurance);
+		PlayerPrefs.SetInt("ActualizacionEstrellaPerforante",StaticClass.ActualizacionEstrellaPerforante);
+		PlayerPrefs.SetInt("ActualizacionEspecialCargarRapido",StaticClass.ActualizacionEspecialCargarRapido);
+		PlayerPrefs.SetInt("ActualizacionEmpezarConLaEspecial",StaticClass.ActualizacionEmpezarConLaEspecial);
+		PlayerPrefs.SetInt("commentToPay",StaticClass.commentToPay);
+		PlayerPrefs.SetInt("key",StaticClass.key);
+		for(int x=1; x<StaticClass.nivelGanado.Length;x++)
+		{
+			PlayerPrefs.SetInt("nivelGanado"+x.ToString(),StaticClass.nivelGanado[x]?1:0);
+			PlayerPrefs.SetInt("nivelHabilitado"+x.ToString(),StaticClass.nivelHabilitado[x]?1:0);
+			PlayerPrefs.SetInt("PortonesAbiertos"+x.ToString(),StaticClass.PortonesAbiertos[x]?1:0);
+			PlayerPrefs.SetInt("nivelHabilitadoCM"+x.ToString(),StaticClass.nivelModoCombo[x]?1:0);
+			PlayerPrefs.SetInt("nivelGanadoTapJoy"+x.ToString(),StaticClass.nivelGanadoTapJoy[x]?1:0);
+		}
 	}
 	#endregion
 }

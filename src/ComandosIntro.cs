@@ -40,7 +40,7 @@ public class ComandosIntro : MonoBehaviour
 		StaticClass.extraTime = PlayerPrefs.GetInt("extraTime");
 		StaticClass.golpe = PlayerPrefs.GetInt("golpe");
 		StaticClass.estrellaPerforante = PlayerPrefs.GetInt("estrellaPerforante");
-		StaticClass.ActualizacionEspecialCargarRapido = PlayerPrefs.GetInt("ActualizacionEspecialCargarRapido");
+		StaticClass.EspecialCargarRapido = PlayerPrefs.GetInt("EspecialCargarRapido");
 		int a = PlayerPrefs.GetInt("dobleSalto");
      if(a==0){
 			StaticClass.dobleSalto=false;

@@ -297,7 +297,7 @@ public Texture[] actualizaciones;
 			case 11:
 			    renderer.material.mainTexture=actualizaciones[StaticClass.ActualizacionEstrellaPerforante];
 			    break;
-			case 23:
+			case 12:
 			    if(StaticClass.ActualizacionEmpezarConLaEspecial==1)
 			    {
 			    renderer.material.mainTexture=actualizaciones[0];

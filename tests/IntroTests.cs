@@ -4,30 +4,35 @@ using Xunit;
 public class IntroTests : Prueba
 {
 	ComandosIntro intro;
-	GameObject transicion, dialogo, botones, mensaje;
 
 	public IntroTests()
+	{
+		intro = Intro();
+	}
+
+	public static ComandosIntro Intro()
 	{
 		GameObject camara = Nivel.Objeto("Camara", 0, new Vector3(0, 0, -10));
 		camara.tag = "MainCamera";
 		camara.AddComponent<Camera>();
-		intro = Nivel.Objeto("Intro", 0, Vector3.zero).AddComponent<ComandosIntro>();
-		intro.transicion = transicion = Nivel.Objeto("Transicion", 0, Vector3.zero);
-		intro.dialogo = dialogo = Nivel.Objeto("Dialogo", 0, Vector3.zero);
-		intro.contenedorDeBotones = botones = Nivel.Objeto("Botones", 0, Vector3.zero);
-		intro.comboModeMensaje = mensaje = Nivel.Objeto("Mensaje", 0, Vector3.zero);
-		transicion.active = dialogo.active = mensaje.active = false;
+		ComandosIntro intro = Nivel.Objeto("Intro", 0, Vector3.zero).AddComponent<ComandosIntro>();
+		intro.transicion = Nivel.Objeto("Transicion", 0, Vector3.zero);
+		intro.dialogo = Nivel.Objeto("Dialogo", 0, Vector3.zero);
+		intro.contenedorDeBotones = Nivel.Objeto("Botones", 0, Vector3.zero);
+		intro.comboModeMensaje = Nivel.Objeto("Mensaje", 0, Vector3.zero);
+		intro.transicion.active = intro.dialogo.active = intro.comboModeMensaje.active = false;
 		string[] etiquetas = { "Play", "Continue", "Salir", "facebook", "yes", "no", "comboMode" };
 		for (int i = 0; i < etiquetas.Length; i++)
 			Nivel.Boton(etiquetas[i], 21, new Vector3(4 * i, 0, 0));
 		Nivel.Correr(Nivel.FRAME);
+		return intro;
 	}
 
 	[Fact]
 	public void PlaySinPartidaCargaElMapaYConPartidaPregunta()
 	{
 		Nivel.Tocar(GameObject.Find("Play"));
-		Assert.True(transicion.active);
+		Assert.True(intro.transicion.active);
 		Nivel.Correr(1.4f);
 		Assert.Equal("", Application.loadedLevelName);
 		Nivel.Correr(0.2f);
@@ -39,12 +44,12 @@ public class IntroTests : Prueba
 	{
 		PlayerPrefs.SetInt("monedas", 10);
 		Nivel.Tocar(GameObject.Find("Play"));
-		Assert.True(dialogo.active);
-		Assert.False(botones.active);
-		Assert.False(transicion.active);
+		Assert.True(intro.dialogo.active);
+		Assert.False(intro.contenedorDeBotones.active);
+		Assert.False(intro.transicion.active);
 		Nivel.Tocar(GameObject.Find("no"));
-		Assert.False(dialogo.active);
-		Assert.True(botones.active);
+		Assert.False(intro.dialogo.active);
+		Assert.True(intro.contenedorDeBotones.active);
 	}
 
 	[Fact]
@@ -67,8 +72,8 @@ public class IntroTests : Prueba
 	public void ModoComboSoloConElJuegoPasado()
 	{
 		Nivel.Tocar(GameObject.Find("comboMode"));
-		Assert.True(mensaje.active);
-		Assert.False(transicion.active);
+		Assert.True(intro.comboModeMensaje.active);
+		Assert.False(intro.transicion.active);
 		StaticClass.pasoElJuego = 1;
 		Nivel.Tocar(GameObject.Find("comboMode"));
 		Nivel.Correr(1.5f);

@@ -51,6 +51,15 @@ public class MapaTests : Prueba
 	}
 
 	[Fact]
+	public void EmpezarConLaEspecialSeApagaAlComprarla()
+	{
+		ComprarHabilidad h = Habilidad(12);
+		h.Comprarme();
+		Assert.Equal(0, h.gameObject.layer);
+		Assert.Equal("nivel0", h.renderer.material.mainTexture.name);
+	}
+
+	[Fact]
 	public void PantallaDeCargaMuestraElLogoYCargaLaEscena()
 	{
 		TimerCargadorDeEscena t = Nivel.Objeto("Timer", 0, Vector3.zero).AddComponent<TimerCargadorDeEscena>();

@@ -15,11 +15,16 @@ public abstract class Prueba
 	protected Prueba()
 	{
 		Escena.Limpiar();
-		for (int i = 0; i < campos.Length; i++)
-			campos[i].SetValue(null, Copia(nuevoJuego[i]));
+		NuevoJuego();
 		PlayerPrefs.DeleteAll();
 		PlayGameServices.logros.Clear();
 		Application.loadedLevelName = "";
+	}
+
+	protected static void NuevoJuego()
+	{
+		for (int i = 0; i < campos.Length; i++)
+			campos[i].SetValue(null, Copia(nuevoJuego[i]));
 	}
 
 	static object Copia(object valor)
