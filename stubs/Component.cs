@@ -8,7 +8,7 @@ namespace UnityEngine
 		public GameObject gameObject;
 
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 		public bool CompareTag(string otro) { return gameObject.CompareTag(otro); }
 		public Component GetComponent(Type tipo) { return gameObject.GetComponent(tipo); }
 		public Renderer renderer { get { return gameObject.renderer; } }

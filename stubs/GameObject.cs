@@ -60,11 +60,6 @@ namespace UnityEngine
 			return Escena.objetos.Find(o => o.active && o.name == nombre);
 		}
 
-		public void SendMessage(string metodo)
-		{
-			SendMessage(metodo, null);
-		}
-
 		public void SendMessage(string metodo, object valor)
 		{
 			foreach (Component c in componentes.ToArray())
