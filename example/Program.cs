@@ -1,4 +1,4 @@
-// Plays the first level through: walks with the lever, jumps, picks up a coin and a star, lands, slashes
+// Plays the first level through: walks with the lever, jumps, throws a star, picks up a coin and a star, lands, slashes
 // and reaches the level's end, printing what the game did.
 using UnityEngine;
 
@@ -13,11 +13,14 @@ public static class Program
 		Nivel.Correr(1);
 		Mostrar(nivel, "walked forward for a second");
 		Nivel.Tocar(nivel.botonSaltar);
+		Nivel.Tocar(nivel.botonEstrellita);
+		Mostrar(nivel, "jumped and threw a star");
+		Nivel.Correr(0.5f);
 		GameObject moneda = nivel.Recogible("Moneda", 10, "plata");
 		Nivel.Entrar(nivel.jugador, moneda);
 		GameObject estrella = nivel.Recogible("Estrella", 19, "Untagged");
 		Nivel.Entrar(nivel.jugador, estrella);
-		Mostrar(nivel, "jumped, took a silver coin and a star");
+		Mostrar(nivel, "took a silver coin and a star");
 		nivel.Chocar(nivel.suelo, Vector3.up);
 		Nivel.Tocar(nivel.botonEspada);
 		Nivel.Correr(0.5f);
