@@ -296,6 +296,8 @@ public Texture[] actualizaciones;
 			    break;
 			case 11:
 			    renderer.material.mainTexture=actualizaciones[StaticClass.ActualizacionEstrellaPerforante];
+			    if(StaticClass.ActualizacionEstrellaPerforante==3)
+			    gameObject.layer=0;
 			    break;
 			case 12:
 			    if(StaticClass.ActualizacionEmpezarConLaEspecial==1)

@@ -51,12 +51,14 @@ public class MapaTests : Prueba
 	}
 
 	[Fact]
-	public void EmpezarConLaEspecialSeApagaAlComprarla()
+	public void HabilidadesAlMaximoSeApagan()
 	{
 		ComprarHabilidad h = Habilidad(12);
 		h.Comprarme();
 		Assert.Equal(0, h.gameObject.layer);
 		Assert.Equal("nivel0", h.renderer.material.mainTexture.name);
+		StaticClass.ActualizacionEstrellaPerforante = 3;
+		Assert.Equal(0, Habilidad(11).gameObject.layer);
 	}
 
 	[Fact]
