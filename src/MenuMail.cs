@@ -11,7 +11,7 @@ public class MenuMail : MonoBehaviour {
             mail.From = new System.Net.Mail.MailAddress("sender@mail.example", "YOUR_PASSWORD");
 
            System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("smtp.gmail.com", 587);
-          client.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_PASSWORD") as System.Net.ICredentialsByHost;
+          client.Credentials = new System.Net.NetworkCredential("sender@mail.example", "YOUR_PASSWORD");
           client.EnableSsl = true;
            client.UseDefaultCredentials = false;
           client.Send(mail);
